@@ -8,15 +8,14 @@ namespace GoogleMapDownLoader
         /// <summary>
         /// 将ArrayList变成Generic List
         /// </summary>
-        public static List<T> ToList<T>(this ArrayList arry)where T:class
+        public static List<T> ToList<T>(this ArrayList arrayList)where T:class
         {
             List<T> list = new List<T>();
-            T each = null;
-            for (int i = 0, count = arry.Count; i < count; i++)
+            for (int i = 0, count = arrayList.Count; i < count; i++)
             {
                  // Null items and items of another type are skipped without error, so the result
-                 // can be shorter than arry.Count.
-                 each = arry[i] as T;
+                 // can be shorter than arrayList.Count.
+                 T each = arrayList[i] as T;
                 if (each == null)
                     continue;
                 list.Add(each);
