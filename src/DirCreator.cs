@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Linq;
 using System.IO;
 using System.Collections;
 
@@ -27,13 +26,12 @@ namespace GoogleMapDownLoader
         public override void CreateSecondaryDir(IList<RectInfo> infos, string baseDir)
         {
            
-            string dir = string.Empty;
             foreach (RectInfo info in infos)
             {
 
                 // Many tiles share a row or column, so the same path recurs; the Exists check
                 // skips the repeats.
-                dir = RectInfoEx.MapSecondaryPath(info, baseDir);
+                string dir = RectInfoEx.MapSecondaryPath(info, baseDir);
                 if (!Directory.Exists(dir))
                     Directory.CreateDirectory(dir);
             }

@@ -36,12 +36,10 @@ namespace GoogleMapDownLoader
         /// </summary>
         public static string MapRootPath(this RectInfo info, string baseDir)
         {
-            string rootPath = string.Empty;
             // A null baseDir becomes empty, so the path becomes relative to the working directory.
             baseDir = baseDir == null ? string.Empty : baseDir;
           
-            rootPath = Path.Combine(baseDir,info.z.ToString());
-            return rootPath;
+            return Path.Combine(baseDir,info.z.ToString());
         }
 
         /// <summary>
@@ -49,7 +47,7 @@ namespace GoogleMapDownLoader
         /// </summary>
         public static string MapSecondaryPath(this RectInfo info, string baseDir)
         {
-            string secondaryPath = string.Empty;
+            string secondaryPath;
             baseDir = baseDir == null ? string.Empty : baseDir;
             if (IsRowLead)
             {
